@@ -30,10 +30,9 @@ namespace ValreVex.Api
             request.contactNumberGet = contactNumberGet;
             request.isDeletedSkip = isDeletedSkip;
             request.modifiedTimeFrom = modifiedTimeFrom;
-            // Post returns null on a failed status, so reading data then throws
-            // NullReferenceException.
+            // Post returns null on a failed status; that is reported as HttpRequestException.
             var response = Post<CylebexGetContactInfosRequest, CylebexListResponse<ContactInfo>>("customer/contact/get_list_from_time", token, request);
-            return response.data;
+            return (response ?? throw new HttpRequestException("Http Failed: customer/contact/get_list_from_time")).data;
         }
 
         public List<ContactInfo> getListByAccountPrivate(string token, int contactNumberGet, Boolean isDeletedSkip, String modifiedTimeFrom, String accountGuid)
@@ -44,7 +43,7 @@ namespace ValreVex.Api
             request.modifiedTimeFrom = modifiedTimeFrom;
             request.accountGuid = accountGuid;
             var response = Post<CylebexGetContactInfosByAccountRequest, CylebexListResponse<ContactInfo>>("customer/contact/get_list_from_time_by_account", token, request);
-            return response.data;
+            return (response ?? throw new HttpRequestException("Http Failed: customer/contact/get_list_from_time_by_account")).data;
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace ValreVex.Api
             request.modifiedTimeFrom = modifiedTimeFrom;
             request.accountGuid = accountGuid;
             var response = Post<CylebexGetContactInfosByAccountRequest, CylebexListResponse<ContactInfo>>("customer/contact/get_list_from_time_by_owner", token, request);
-            return response.data;
+            return (response ?? throw new HttpRequestException("Http Failed: customer/contact/get_list_from_time_by_owner")).data;
         }
 
         public CylebexContact getContactText(String token, String contactGuid)
@@ -70,7 +69,7 @@ namespace ValreVex.Api
             string queryString = "?" + queryStringCollection.ToString();
             // Posts with a null body; the GUID travels only in the query string.
             var response = Post < CylebexBaseResponse <CylebexContact>>("customer/contact/get_content" + queryString, token);
-            return response.data;
+            return (response ?? throw new HttpRequestException("Http Failed: customer/contact/get_content")).data;
         }
 
         public String getContactImage(String token, String contactGuid, ContactImageType imageType)
@@ -81,9 +80,9 @@ namespace ValreVex.Api
             // the request.
             queryStringCollection["imageType"] = imageType.ToString();
             string queryString = "?" + queryStringCollection.ToString();
-            // The image comes back as a Base64 string in data, null if the request failed.
+            // The image comes back as a Base64 string in data, null if the contact has no such image.
             var response = Get<CylebexBaseResponse<String>>("customer/contact/get_image_base64" + queryString, token);
-            return response.data;
+            return (response ?? throw new HttpRequestException("Http Failed: customer/contact/get_image_base64")).data;
         }
 
     }

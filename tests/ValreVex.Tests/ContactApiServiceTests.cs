@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using Stubs;
 using ValreVex.Api;
 using ValreVex.Model;
@@ -74,8 +75,11 @@ namespace ValreVex.Tests
         [Fact]
         public void AWrongTokenThrowsOnPostAndGet()
         {
-            Assert.Throws<NullReferenceException>(() => _service.getList("wrong", 10, false, From));
-            Assert.Throws<NullReferenceException>(() => _service.getContactImage("wrong", C1, ContactImageType.FRONT));
+            Assert.Throws<HttpRequestException>(() => _service.getList("wrong", 10, false, From));
+            Assert.Throws<HttpRequestException>(() => _service.getListByAccountPrivate("wrong", 10, false, From, OwnerA));
+            Assert.Throws<HttpRequestException>(() => _service.getListByOwner("wrong", 10, false, From, OwnerA));
+            Assert.Throws<HttpRequestException>(() => _service.getContactText("wrong", C1));
+            Assert.Throws<HttpRequestException>(() => _service.getContactImage("wrong", C1, ContactImageType.FRONT));
         }
 
         [Fact]
