@@ -120,9 +120,9 @@ namespace ValreVex.Api
         /// <summary>
         /// Same failure rule as Post: a non-success status returns default(TOutput).
         /// </summary>
-        protected TOutput Get<TOutput>(string reqeustUrl, string token)
+        protected TOutput Get<TOutput>(string requestUrl, string token)
         {
-            var request = new HttpRequestMessage(HttpMethod.Get, reqeustUrl);
+            var request = new HttpRequestMessage(HttpMethod.Get, requestUrl);
             request.Headers.Add("Accept", "application/json");
             request.Headers.Add(CYLEBEX_TOKEN_NAME, token);
             var httpResponse = _http.SendAsync(request).Result;
@@ -135,9 +135,9 @@ namespace ValreVex.Api
             return default(TOutput);
         }
 
-        protected TOutput Get<TOutput>(string reqeustUrl)
+        protected TOutput Get<TOutput>(string requestUrl)
         {
-            var url = new Uri(_http.BaseAddress, reqeustUrl);
+            var url = new Uri(_http.BaseAddress, requestUrl);
             var httpResponse = _http.GetAsync(url).Result;
             if (httpResponse.IsSuccessStatusCode)
             {
