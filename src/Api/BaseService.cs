@@ -77,7 +77,6 @@ namespace ValreVex.Api
         /// </summary>
         protected TOutput Post<TInput, TOutput>(string requestUrl, TInput input)
         {
-            var url = new Uri(_http.BaseAddress, requestUrl);
             var httpResponse = _http.PostAsJsonAsync(requestUrl, input).Result;
             if (httpResponse.IsSuccessStatusCode)
             {
@@ -107,8 +106,7 @@ namespace ValreVex.Api
             var httpResponse = _http.SendAsync(request).Result;
             if (httpResponse.IsSuccessStatusCode)
             {
-                var result = httpResponse.Content.ReadAsAsync<TOutput>().Result;
-                return result;
+                return httpResponse.Content.ReadAsAsync<TOutput>().Result;
             }
             else
             {
@@ -154,8 +152,7 @@ namespace ValreVex.Api
         protected HttpResponseMessage GetHttpResponse(string requestUrl)
         {
             var url = new Uri(_http.BaseAddress, requestUrl);
-            var httpResponse = _http.GetAsync(url).Result;
-            return httpResponse;
+            return _http.GetAsync(url).Result;
         }
     }
 }
